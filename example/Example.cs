@@ -19,7 +19,7 @@ public class Example
             overlay.Start();
             for (; frame < Math.Max(180, keyFrame + 120); frame++)
             {
-                // A script leaving the scene fades the overlay back in.
+                // A script leaving the scene brings the overlay back.
                 if (frame == keyFrame)
                 {
                     overlay.fadeOut();
