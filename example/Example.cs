@@ -1,4 +1,4 @@
-// Does the engine's part for one script: sets it up as its scene would, calls Start, then OnGUI at 60 frames a second.
+// Does the engine's part for one script: sets it up as its scene would, calls Start, then OnGUI for layout and repaint at 60 frames a second.
 using System;
 using System.Globalization;
 using UnityEngine;
@@ -24,6 +24,9 @@ public class Example
                 {
                     overlay.fadeOut();
                 }
+                Event.current.type = EventType.Layout;
+                overlay.OnGUI();
+                Event.current.type = EventType.Repaint;
                 overlay.OnGUI();
                 Example.Show(frame);
             }
@@ -43,6 +46,9 @@ public class Example
             {
                 Input.keysDown.Add(KeyCode.H);
             }
+            Event.current.type = EventType.Layout;
+            intro.OnGUI();
+            Event.current.type = EventType.Repaint;
             intro.OnGUI();
             Example.Show(frame);
         }

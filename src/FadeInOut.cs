@@ -29,16 +29,20 @@ public class FadeInOut : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        // Wait is a late-bound object, so it is compared and decremented through Boo runtime
-        // operators. The fade only moves once Wait reaches 0 or below.
-        if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", this.Wait, 0)))
+        // Time moves on repaint only: OnGUI also runs for layout and input.
+        if (Event.current.type == EventType.Repaint)
         {
-            this.Wait = RuntimeServices.InvokeBinaryOperator("op_Subtraction", this.Wait, Time.deltaTime);
-        }
-        else
-        {
-            // changing the alpha :) 
-            this.alpha += ((float) this.fadeDir) * this.fadeSpeed * Time.deltaTime;
+            // Wait is a late-bound object, so it is compared and decremented through Boo runtime
+            // operators. The fade only moves once Wait reaches 0 or below.
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", this.Wait, 0)))
+            {
+                this.Wait = RuntimeServices.InvokeBinaryOperator("op_Subtraction", this.Wait, Time.deltaTime);
+            }
+            else
+            {
+                // changing the alpha :) 
+                this.alpha += ((float) this.fadeDir) * this.fadeSpeed * Time.deltaTime;
+            }
         }
         // Clamping keeps alpha in 0..1, so a later fadeOut starts from 0 and not from a negative
         // value. At speed 0.9 a full fade takes about 1.1 seconds.

@@ -39,55 +39,59 @@ public class FirstScreen : MonoBehaviour
     public virtual void OnGUI()
     {
 
-        // The time!! let it count down. yeah. now lets count backwards
-        if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", this.Wait, 0)))
+        // Time moves on repaint only: OnGUI also runs for layout and input.
+        if (Event.current.type == EventType.Repaint)
         {
-            this.Wait = RuntimeServices.InvokeBinaryOperator("op_Subtraction", this.Wait, Time.deltaTime);
-        }
-        else
-        {
-            // fadeDir 1 raises alpha (the picture appears), -1 lowers it.
-            this.alpha += ((float) this.fadeDir) * this.fadeSpeed * Time.deltaTime;
-            // if the alpha value is 1 or more... 
-            if (this.alpha >= 1f)
+            // The time!! let it count down. yeah. now lets count backwards
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", this.Wait, 0)))
             {
-                // Wait is neccersary to wait with loading the next scene. if we wont wait there is no black image. WTF? :D 
-                this.Wait = 8;
-                // if it is the first picture wait longer
-                if (this.i == 0f)
-                {
-                    this.Wait = 10;
-                }
-                else
-                {
-                    this.ga.transform.localScale = new Vector3(1f, 1f, 1f);
-                }
-                // hide all from pics.
-                this.show = false;
-                this.fadeIn();
+                this.Wait = RuntimeServices.InvokeBinaryOperator("op_Subtraction", this.Wait, Time.deltaTime);
             }
-            // faded out completely: show the next picture or load the level
-            if (this.alpha <= 0f)
+            else
             {
-                // lets load a level! but which? miracle! 
-                if (this.i == 1f)
+                // fadeDir 1 raises alpha (the picture appears), -1 lowers it.
+                this.alpha += ((float) this.fadeDir) * this.fadeSpeed * Time.deltaTime;
+                // if the alpha value is 1 or more... 
+                if (this.alpha >= 1f)
                 {
-                    // Both pictures are done; level 1 is the first game scene.
-                    Application.LoadLevel(1);
+                    // Wait is neccersary to wait with loading the next scene. if we wont wait there is no black image. WTF? :D 
+                    this.Wait = 8;
+                    // if it is the first picture wait longer
+                    if (this.i == 0f)
+                    {
+                        this.Wait = 10;
+                    }
+                    else
+                    {
+                        this.ga.transform.localScale = new Vector3(1f, 1f, 1f);
+                    }
+                    // hide all from pics.
+                    this.show = false;
+                    this.fadeIn();
                 }
-                else
+                // faded out completely: show the next picture or load the level
+                if (this.alpha <= 0f)
                 {
-                    this.i = 1f;
+                    // lets load a level! but which? miracle! 
+                    if (this.i == 1f)
+                    {
+                        // Both pictures are done; level 1 is the first game scene.
+                        Application.LoadLevel(1);
+                    }
+                    else
+                    {
+                        this.i = 1f;
+                    }
+                    // normal speed 
+                    this.fadeSpeed = 0.2f;
+                    // Wait 0 lets the next picture start fading up at once.
+                    this.Wait = 0;
+                    this.show = true;
+                    this.fadeOut();
+                    // Alpha is set just above 0 so the alpha <= 0 check does not fire again on the
+                    // next frame before the fade has moved it up.
+                    this.alpha = 0.001f;
                 }
-                // normal speed 
-                this.fadeSpeed = 0.2f;
-                // Wait 0 lets the next picture start fading up at once.
-                this.Wait = 0;
-                this.show = true;
-                this.fadeOut();
-                // Alpha is set just above 0 so the alpha <= 0 check does not fire again on the
-                // next frame before the fade has moved it up.
-                this.alpha = 0.001f;
             }
         }
         // Skip key, checked every frame, even while Wait is counting down.

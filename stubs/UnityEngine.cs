@@ -87,6 +87,19 @@ namespace UnityEngine
         }
     }
 
+    public enum EventType
+    {
+        Layout,
+        Repaint
+    }
+
+    public class Event
+    {
+        // The host sets the event that each OnGUI call is for.
+        public static Event current = new Event();
+        public EventType type;
+    }
+
     public static class Screen
     {
         public static int width = 800;

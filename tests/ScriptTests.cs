@@ -20,12 +20,15 @@ public class ScriptTests
         GUI.lastTexture = null;
     }
 
-    // Calls onGUI once a frame until a level is loaded or the frames run out; gives each frame's texture and alpha.
+    // Calls onGUI for layout and repaint each frame until a level is loaded or the frames run out; gives each frame's texture and alpha.
     private static List<(string name, float alpha)> Play(Action onGUI, int frames)
     {
         List<(string name, float alpha)> drawn = new List<(string name, float alpha)>();
         while (Application.loadedLevel < 0 && drawn.Count < frames)
         {
+            Event.current.type = EventType.Layout;
+            onGUI();
+            Event.current.type = EventType.Repaint;
             onGUI();
             drawn.Add((GUI.lastTexture.name, GUI.lastAlpha));
         }
