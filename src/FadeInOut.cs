@@ -47,13 +47,9 @@ public class FadeInOut : MonoBehaviour
         // Clamping keeps alpha in 0..1, so a later fadeOut starts from 0 and not from a negative
         // value. At speed 0.9 a full fade takes about 1.1 seconds.
         this.alpha = Mathf.Clamp01(this.alpha);
-        float a = this.alpha;
         Color color = GUI.color;
-        float num2 = a;
-        Color color2 = color;
-        color2.a = num2;
-        Color color3 = color2;
-        GUI.color = color3;
+        color.a = this.alpha;
+        GUI.color = color;
         GUI.DrawTexture(new Rect(0f, 0f, (float) Screen.width, (float) Screen.height), this.fadeOutTexture);
     }
 

@@ -99,13 +99,9 @@ public class FirstScreen : MonoBehaviour
         {
             Application.LoadLevel(1);
         }
-        float a = this.alpha;
         Color color = GUI.color;
-        float num3 = a;
-        Color color2 = color;
-        color2.a = num3;
-        Color color3 = color2;
-        GUI.color = color3;
+        color.a = this.alpha;
+        GUI.color = color;
         // start the first picture ... 
         if (this.i == 0f)
         {
