@@ -41,7 +41,7 @@ public class FadeInOut : MonoBehaviour
             else
             {
                 // changing the alpha :) 
-                this.alpha += ((float) this.fadeDir) * this.fadeSpeed * Time.deltaTime;
+                this.alpha += this.fadeDir * this.fadeSpeed * Time.deltaTime;
             }
         }
         // Clamping keeps alpha in 0..1, so a later fadeOut starts from 0 and not from a negative
@@ -50,7 +50,7 @@ public class FadeInOut : MonoBehaviour
         Color color = GUI.color;
         color.a = this.alpha;
         GUI.color = color;
-        GUI.DrawTexture(new Rect(0f, 0f, (float) Screen.width, (float) Screen.height), this.fadeOutTexture);
+        GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), this.fadeOutTexture);
     }
 
     // if the fading in is activate ... 

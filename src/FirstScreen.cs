@@ -50,7 +50,7 @@ public class FirstScreen : MonoBehaviour
             else
             {
                 // fadeDir 1 raises alpha (the picture appears), -1 lowers it.
-                this.alpha += ((float) this.fadeDir) * this.fadeSpeed * Time.deltaTime;
+                this.alpha += this.fadeDir * this.fadeSpeed * Time.deltaTime;
                 // if the alpha value is 1 or more... 
                 if (this.alpha >= 1f)
                 {
@@ -107,13 +107,13 @@ public class FirstScreen : MonoBehaviour
         {
             // i chooses the texture: 0 is the first picture, 1 is mother. Any other value draws
             // nothing.
-            GUI.DrawTexture(new Rect(0f, 0f, (float) Screen.width, (float) Screen.height), this.fadeOutTexture);
+            GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), this.fadeOutTexture);
         }
 
         // then the mother picture
         if (this.i == 1f)
         {
-            GUI.DrawTexture(new Rect(0f, 0f, (float) Screen.width, (float) Screen.height), this.mother);
+            GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), this.mother);
         }
     }
 
